@@ -53,9 +53,9 @@ namespace Cairo
 			int utf8_len,
 			IntPtr glyphs,
 			int num_glyphs,
-			ref IntPtr clusters,
-			ref int num_clusters,
-			ref IntPtr cluster_flags);
+			IntPtr clusters,
+			int num_clusters,
+			IntPtr cluster_flags);
 
 		[DllImport(cairo, CallingConvention = CallingConvention.Cdecl)]
 		internal static extern void cairo_glyph_free(IntPtr glyphs);
