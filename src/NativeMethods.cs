@@ -22,11 +22,11 @@ namespace Cairo
 			double y,
 			byte[] utf8,
 			int utf8_len,
-			ref IntPtr/*cairo_glyth_t**/glyphs,
+			ref IntPtr/*cairo_glyph_t**/glyphs,
 			out int num_glyphs,
 			ref IntPtr/*cairo_text_cluster_t**/clusters,
 			out int num_clusters,
-			ref IntPtr/*cairo_text_cluster_flags**/cluster_flags);
+			ref IntPtr/*cairo_text_cluster_flags_t*/cluster_flags);
 
 		/// <summary>
 		/// Overload for callers that want glyphs only: passing IntPtr.Zero for clusters,
@@ -39,7 +39,7 @@ namespace Cairo
 			double y,
 			byte[] utf8,
 			int utf8_len,
-			ref IntPtr/*cairo_glyth_t**/glyphs,
+			ref IntPtr/*cairo_glyph_t**/glyphs,
 			out int num_glyphs,
 			IntPtr clusters,
 			IntPtr num_clusters,
