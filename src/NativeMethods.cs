@@ -48,7 +48,7 @@ namespace Cairo
 
 		[DllImport(cairo, CallingConvention = CallingConvention.Cdecl)]
 		internal static extern void cairo_show_text_glyphs(
-			IntPtr scaled_font,
+			IntPtr cr,
 			byte[] utf8,
 			int utf8_len,
 			IntPtr glyphs,
@@ -61,7 +61,7 @@ namespace Cairo
 		internal static extern void cairo_glyph_free(IntPtr glyphs);
 
 		[DllImport(cairo, CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void cairo_text_cluster_free(IntPtr glyphs);
+		internal static extern void cairo_text_cluster_free(IntPtr clusters);
 
 	}
 
